@@ -144,18 +144,24 @@ namespace SQLDBTool.Tests
             Assert.True(File.Exists(Path.Combine(data, "Sales.mdf")));
         }
 
-        [Fact]
-        public void BackupWritesTheFileAndAsksBeforeOverwriting()
+        /// <summary>
+        /// Connects, creates Sales with bytes in its data file and backs it up to sales.bak.
+        /// </summary>
+        private List<string> BackupSales()
         {
-            string bak = Path.Combine(root, "sales.bak");
             Start();
             Click("bConnectandGetDB");
             Click("bCreateDatabase", box => box.Controls.Find("tBDBName", true)[0].Text = "Sales");
             File.WriteAllBytes(Path.Combine(data, "Sales.mdf"), new byte[] { 1, 2, 3 });
             Get<ComboBox>("cBDatabases").Text = "Sales";
-            Get<TextBox>("tBBackupPath").Text = bak;
+            Get<TextBox>("tBBackupPath").Text = Path.Combine(root, "sales.bak");
+            return Click("bDoBackup");
+        }
 
-            Assert.Equal(new[] { "SQLDBTool" }, Click("bDoBackup"));
+        [Fact]
+        public void BackupWritesTheFileAndAsksBeforeOverwriting()
+        {
+            Assert.Equal(new[] { "SQLDBTool" }, BackupSales());
             Assert.Contains("Backup completed", Messages);
             Assert.Equal(100, Get<ProgressBar>("lprogbar").Value);
             Assert.Equal(new[] { "SQLDBTool - Warning" }, Click("bDoBackup", Say(DialogResult.No)));
@@ -164,14 +170,7 @@ namespace SQLDBTool.Tests
         [Fact]
         public void RestoreIntoANewDatabaseWithEditedPaths()
         {
-            string bak = Path.Combine(root, "sales.bak");
-            Start();
-            Click("bConnectandGetDB");
-            Click("bCreateDatabase", box => box.Controls.Find("tBDBName", true)[0].Text = "Sales");
-            File.WriteAllBytes(Path.Combine(data, "Sales.mdf"), new byte[] { 1, 2, 3 });
-            Get<ComboBox>("cBDatabases").Text = "Sales";
-            Get<TextBox>("tBBackupPath").Text = bak;
-            Click("bDoBackup");
+            BackupSales();
 
             Get<RadioButton>("rBRestoreMode").Checked = true;
             Get<ComboBox>("cBDatabases").SelectedIndex = -1;
