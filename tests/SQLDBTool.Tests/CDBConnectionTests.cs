@@ -60,7 +60,7 @@ namespace SQLDBTool.Tests
         {
             string file = Path.Combine(root, "text.bak");
             File.WriteAllText(file, "no backup");
-            Assert.Equal(1, dbc.GetDatabaseFiles("Sales", file, false).Columns.Count);
+            Assert.Single(dbc.GetDatabaseFiles("Sales", file, false).Columns);
             Assert.Contains(messages, m => m.StartsWith("The media family on device"));
         }
     }
