@@ -201,8 +201,9 @@ namespace Microsoft.SqlServer.Management.Smo
                     throw new InvalidOperationException(string.Format(
                         "Database '{0}' already exists. Choose a different database name.", Name));
                 }
-                string data = Path.Combine(i.SubFolder("DATA"), Name + ".mdf");
-                string log = Path.Combine(i.SubFolder("DATA"), Name + "_log.ldf");
+                string folder = i.SubFolder("DATA");
+                string data = Path.Combine(folder, Name + ".mdf");
+                string log = Path.Combine(folder, Name + "_log.ldf");
                 File.WriteAllBytes(data, new byte[0]);
                 File.WriteAllBytes(log, new byte[0]);
                 catalog.Add(new string[] { Name, Name, data, Name + "_log", log });
