@@ -17,6 +17,7 @@ namespace LabeledProgressBarTool
            set
             {
                 labelText = value;
+                this.Invalidate();
             }
         }
 
@@ -43,18 +44,19 @@ namespace LabeledProgressBarTool
                 string pString = LabelText;
 
                 LinearGradientBrush brush =
-                    new LinearGradientBrush(e.ClipRectangle,
+                    new LinearGradientBrush(this.ClientRectangle,
                                             Color.LightCyan,
                                             Color.Blue,
                                             LinearGradientMode.Horizontal);
 
-                // Multiplying before dividing keeps the integer fill width exact enough; a clip
+                // Multiplying before dividing keeps the integer fill width exact enough; a control
                 // 200 wide with Value 30 and Maximum 100 gives 200 * 30 / 100 = 60 pixels.
                 e.Graphics.FillRectangle(brush,
-                                         e.ClipRectangle.X,
-                                         e.ClipRectangle.Y,
-                                         e.ClipRectangle.Width * this.Value / this.Maximum,
-                                         e.ClipRectangle.Height);
+                                         this.ClientRectangle.X,
+                                         this.ClientRectangle.Y,
+                                         this.ClientRectangle.Width * this.Value / this.Maximum,
+                                         this.ClientRectangle.Height);
+                brush.Dispose();
 
                 // Half the control size minus half the text size centres the caption; width 200
                 // and text 60 wide give x = 70.

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -197,6 +199,9 @@ namespace SQLDBTool
             this.Update();
             this.Invalidate();
 
+            // Binding the list selects its first item, which the selection handler saves as the
+            // instance, so the saved one is read first.
+            string savedinstance = SQLDBTool.Properties.Settings.Default.SQLServerInstance;
             this.Text = apptitle + " - Working...";
             cBServers.DataSource = dbc.ServerList(cBIncSQLNet.Checked);
             cBServers.DisplayMember = "Name";
@@ -206,7 +211,7 @@ namespace SQLDBTool
             UpdateGUI(1);
             // FindString returns -1 when the saved instance is not in the list, which leaves
             // nothing selected.
-            cBServers.SelectedIndex = cBServers.FindString(SQLDBTool.Properties.Settings.Default.SQLServerInstance);
+            cBServers.SelectedIndex = cBServers.FindString(savedinstance);
         }
 
         private void RefreshDBs()
@@ -477,7 +482,16 @@ namespace SQLDBTool
             RefreshServers();
 
             tBUsername.Text = SQLDBTool.Properties.Settings.Default.SQLServerUserName;
-            tBPassword.Text = SQLDBTool.Properties.Settings.Default.SQLServerPassword;
+            // The password is kept encrypted for this Windows user; one saved before that is read
+            // as it stands, and its change handler saves it encrypted.
+            try
+            {
+                tBPassword.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(SQLDBTool.Properties.Settings.Default.SQLServerPassword), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                tBPassword.Text = SQLDBTool.Properties.Settings.Default.SQLServerPassword;
+            }
             rBAuthWin.Checked = SQLDBTool.Properties.Settings.Default.SQLServerAuthWin;
             rBAuthSQL.Checked = !(SQLDBTool.Properties.Settings.Default.SQLServerAuthWin);
             tBBackupPath.Text = SQLDBTool.Properties.Settings.Default.OutputPath;
@@ -508,7 +522,7 @@ namespace SQLDBTool
 
         private void tBPassword_TextChanged(object sender, EventArgs e)
         {
-            SQLDBTool.Properties.Settings.Default.SQLServerPassword = tBPassword.Text;
+            SQLDBTool.Properties.Settings.Default.SQLServerPassword = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(tBPassword.Text), null, DataProtectionScope.CurrentUser));
             SQLDBTool.Properties.Settings.Default.Save();
         }
 
@@ -622,6 +636,7 @@ namespace SQLDBTool
             }
             else
             {
+                f.Dispose();
                 return;
             }
             f.Dispose();
@@ -635,6 +650,7 @@ namespace SQLDBTool
             }
             else
             {
+                f2.Dispose();
                 return;
             }
              f2.Dispose();

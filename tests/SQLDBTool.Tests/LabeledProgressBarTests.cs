@@ -19,6 +19,12 @@ namespace SQLDBTool.Tests
 
                 Assert.NotEqual(Color.White.ToArgb(), bmp.GetPixel(59, 1).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(61, 1).ToArgb());
+
+                // Only the right half uncovered: the fill still ends at 60.
+                g.Clear(Color.White);
+                g.SetClip(new Rectangle(100, 0, 100, 20));
+                bar.OnLabelPaint(bar, new PaintEventArgs(g, new Rectangle(100, 0, 100, 20)));
+                Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(110, 1).ToArgb());
             }
         }
     }

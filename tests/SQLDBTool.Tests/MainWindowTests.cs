@@ -97,11 +97,14 @@ namespace SQLDBTool.Tests
             Assert.Contains("SQLDBTool Version 1.0.0.0", Messages);
             Assert.Contains("Active IP Addresses:", Messages);
             Get<RadioButton>("rBRestoreMode").Checked = true;
+            Get<TextBox>("tBPassword").Text = "Secr3t";
             form.Dispose();
+            Assert.DoesNotContain("Secr3t", SQLDBTool.Properties.Settings.Default.SQLServerPassword);
 
             SQLDBTool.Properties.Settings.Default.Reload();
             Start();
             Assert.True(Get<RadioButton>("rBRestoreMode").Checked);
+            Assert.Equal("Secr3t", Get<TextBox>("tBPassword").Text);
         }
 
         [Fact]
