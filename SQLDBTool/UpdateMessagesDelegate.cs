@@ -1,6 +1,3 @@
-using Microsoft.SqlServer.Management.Common;
-using System.Windows.Forms;
-
 namespace SQLDBTool
 {
     /// <summary>
