@@ -39,7 +39,6 @@ namespace SQLDBTool
                 using (XmlTextWriter nXmlTextWriter = new XmlTextWriter(nMemoryStream, Encoding.UTF8) { Formatting = Formatting.Indented })
                 {
                     nXmlSerializer.Serialize(nXmlTextWriter, item);
-                    nMemoryStream = (MemoryStream)nXmlTextWriter.BaseStream;
                     // ToArray copies the whole buffer whatever the stream position is. Because the
                     // writer used Encoding.UTF8, the text may start with a byte-order mark
                     // character.
