@@ -157,11 +157,9 @@ namespace SQLDBTool
             tbMessages.AppendText(string.Format(" Version {0}", about.GetVersion()));
             tbMessages.AppendText(System.Environment.NewLine + "Active IP Addresses:" + System.Environment.NewLine);
             System.Net.IPAddress[] addresses = about.GetAllUnicastAddresses();
-            string line;
             foreach (System.Net.IPAddress address in addresses)
             {
-                line = string.Format("{0}", address);
-                tbMessages.AppendText(line + System.Environment.NewLine);
+                tbMessages.AppendText(address + System.Environment.NewLine);
             }
         }//DisplaySysInfo
 
@@ -642,8 +640,7 @@ namespace SQLDBTool
             f.Dispose();
 
             WizardFormStage2 f2 = new WizardFormStage2();
-            DataTable sID = (DataTable)cBServers.DataSource;
-            f2.SetSQLServerList(sID);
+            f2.SetSQLServerList((DataTable)cBServers.DataSource);
             if (f2.ShowDialog() == DialogResult.OK)
             {
                 cBServers.SelectedIndex = cBServers.FindString(f2.GetSQLServer);
