@@ -556,7 +556,7 @@ namespace SQLDBTool
                 dbc.PrepBackupRestore(cBDatabases.Text, tBBackupPath.Text);
                 dbc.SaveToXML(fsd.FileName);
             }
-        }//bSaveAsJob
+        }//bSaveAsJob_Click
 
         private void bSaveLog_Click(object sender, EventArgs e)
         {
@@ -622,7 +622,7 @@ namespace SQLDBTool
 
             sw.Close();
             tbMessages.AppendText(System.Environment.NewLine + "Log Saved to " + lfn);
-        }//bSaveLog
+        }//SaveLog
 
         private void bRunWizard_Click(object sender, EventArgs e)
         {
